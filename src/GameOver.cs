@@ -1,0 +1,37 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Keeps the score shown in scoreText and stops counting once gameOver is set.
+/// </summary>
+public class GameOver : MonoBehaviour
+{
+    public static GameOver instance;
+    public Text scoreText;
+    public float scrollSpeed = -1.5f;
+    public GameObject gameOvertext;
+    int score;
+    public bool gameOver   = false;
+    void Update () 
+    {
+    }
+    public void BirdSCored () 
+    {
+            if (gameOver)
+                return;  
+            // The text is written before the increment, so it shows the count before this pass.
+            scoreText.text = "score:" + score;
+            score++;
+    }
+     void OnTriggerEnter2D(Collider2D collision)
+    {
+        //increase the score 
+        BirdSCored();
+    }
+    public void BirdDied () 
+    {
+            Debug.Log("hi");
+            gameOvertext.SetActive(true);
+            gameOver = true;
+    }
+}
