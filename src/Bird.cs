@@ -62,5 +62,6 @@ public class bird : MonoBehaviour
     {
             gameOvertext.SetActive(true);
             gameOver = true;
+            GameOver.instance.BirdDied();
     }
 }

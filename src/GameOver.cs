@@ -12,6 +12,10 @@ public class GameOver : MonoBehaviour
     public GameObject gameOvertext;
     int score;
     public bool gameOver   = false;
+    void Start()
+    {
+        instance = this;
+    }
     void Update () 
     {
     }
@@ -19,9 +23,8 @@ public class GameOver : MonoBehaviour
     {
             if (gameOver)
                 return;  
-            // The text is written before the increment, so it shows the count before this pass.
-            scoreText.text = "score:" + score;
             score++;
+            scoreText.text = "score:" + score;
     }
      void OnTriggerEnter2D(Collider2D collision)
     {

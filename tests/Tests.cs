@@ -35,9 +35,17 @@ public class Tests
     [Fact]
     public void HitShowsGameOverAndRightClickRestarts()
     {
-        Assert.DoesNotContain("game over", Run("L", ""));
+        Assert.DoesNotContain("game over", Run("L", "", "G"));
         Assert.EndsWith("| game over", Play.Line("H"));
         Assert.Equal("cloudy day | bird 0.00 | pipes | score:0", Play.Line("R"));
+    }
+
+    [Fact]
+    public void GapsScoreUntilTheBirdDies()
+    {
+        Assert.EndsWith("score:2", Run("L", "", "G", "G"));
+        Play.Line("H");
+        Assert.EndsWith("score:2 | game over", Play.Line("G"));
     }
 
     [Fact]
