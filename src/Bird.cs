@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Handles the player's bird: left click sets upward speed, any collision marks it dead and shows
-/// the game-over text, right click reloads the scene.
+/// the game-over text, right click then reloads the scene.
 /// </summary>
 public class bird : MonoBehaviour
 {
@@ -23,7 +23,6 @@ public class bird : MonoBehaviour
 
     void FixedUpdate()
     {
-        Birdjump();
         
     }
     private void Birdjump()
@@ -41,9 +40,10 @@ public class bird : MonoBehaviour
     }
     void Update()
     {
+        Birdjump();
         Debug.Log(gameOver);
             //RESTART GAME IF TRUE
-            if (gameOver = Input.GetMouseButtonDown(1))
+            if (gameOver && Input.GetMouseButtonDown(1))
             {
             SceneManager.LoadScene (SceneManager.GetActiveScene().name);
                 Debug.Log("AdasdHI");

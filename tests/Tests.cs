@@ -36,6 +36,7 @@ public class Tests
     public void HitShowsGameOverAndRightClickRestarts()
     {
         Assert.DoesNotContain("game over", Run("L", "", "G"));
+        Assert.EndsWith("score:1", Play.Line("R"));
         Assert.EndsWith("| game over", Play.Line("H"));
         Assert.Equal("cloudy day | bird 0.00 | pipes | score:0", Play.Line("R"));
     }
