@@ -39,12 +39,12 @@ namespace UnityEngine
             return c;
         }
 
-        public void SendMessage(string methodName, object value = null)
+        public void SendMessage(string methodName)
         {
             foreach (var c in components)
             {
                 var m = c.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                m?.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value });
+                m?.Invoke(c, new object[m.GetParameters().Length]);
             }
         }
     }
